@@ -1,0 +1,60 @@
+// The six rooms as their scenes lay them out: the controller on "main" with its buttons wired,
+// the room's drag script on every object it handles by name, its collider script on each tool,
+// and the colliders that a script switches on later starting off.
+using UnityEngine;
+
+public static partial class Program
+{
+	static void Reception ()
+	{
+		Reception_Main main = Main<Reception_Main> ();
+		clicks ["btn1"] = main.nextScene;
+		Put<Reception_Drag> ("shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, cage, hammer, clear, p1, p2, phoneUp, 121, 128, 129, 130, 131, flowers");
+		Put<Reception_Collider> ("showerBottle, webs, wallHole, dust, spot, cage, hammer");
+	}
+
+	static void Bedroom ()
+	{
+		Bed_Main main = Main<Bed_Main> ();
+		clicks ["btnBed"] = main.nextnext;
+		Put<Bed_Drag> ("shower, webClear, paint, dustClear, showerBottle, webs, wallHole, dust, holder, off, btnOn, p1, p2, d2, cap, bag, s1, dressing1, dressing2, nailPolish, door, foodbox");
+		Put<CollideScript> ("showerBottle, webs, wallHole, dust");
+	}
+
+	static void Bathroom ()
+	{
+		bath_Main main = Main<bath_Main> ();
+		clicks ["btnNext2"] = main.nextButton;
+		Put<bath_Drag> ("hammer, 2, shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, waterTool, waterT, mudTool, mudT, collideBath, mirror, shampoo, toothPaste, tubeSeprate, btnOn");
+		Put<bath_Collider> ("hammer, 2, showerBottle, webs, wallHole, dust, spot, waterT, mudT");
+	}
+
+	static void Kitchen ()
+	{
+		kitchen_Main main = Main<kitchen_Main> ();
+		clicks ["next"] = main.nextS;
+		Put<kitchen_Drag> ("closeOwen, openOwen, cage, shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, shampoo, sponch, handle, handleOff, plate1, plate2, cup");
+		Put<kitchen_collider> ("cage, showerBottle, webs, wallHole, dust, spot");
+	}
+
+	static void DressUp ()
+	{
+		Dress_Up main = Main<Dress_Up> ();
+		clicks ["dressBtn"] = main.dressBtn11;
+		clicks ["bandBtn"] = main.bandBtn1;
+		clicks ["shoesBtn"] = main.shoesBtn1;
+		clicks ["btnNext"] = main.next1;
+		main.bandBtn.enabled = false;
+		main.shoesBtn.enabled = false;
+		Put<DressUp_Drag> ("d1, d2, d3, d4, b1, b2, b3, b4, s1, s2, s3, s4");
+	}
+
+	static void Garden ()
+	{
+		garden_Main main = Main<garden_Main> ();
+		clicks ["btnbtn"] = main.nextnext;
+		Put<Garden_Drag> ("grassMachine, watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
+		foreach (string apple in Names ("apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)"))
+			GameObject.Find (apple).tag = "apples";
+	}
+}
