@@ -56,5 +56,10 @@ public static partial class Program
 		Put<Garden_Drag> ("grassMachine, watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
 		foreach (string apple in Names ("apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)"))
 			GameObject.Find (apple).tag = "apples";
+		Put<garden_collider> ("rat");
+		Locked ("watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
+		// The flowerbed starts bare: watering raises its alpha to 1.
+		GameObject.Find ("1dd").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
+		GameObject.Find ("2dd").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 	}
 }

@@ -1,0 +1,132 @@
+using UnityEngine;
+using Xunit;
+
+public class GardenTests
+{
+	const string ToGarden = "click btn\nwait 3.5\nclick s6\nwait 1.5";
+
+	// Mow, water, free the rat, then stack 1, 2, 3, 111, 333; the apples follow.
+	const string ToApples = @"press grassMachine
+drag -3 -2
+wait 3.4
+release
+wait 1.1
+press watering
+drag -6 0.5
+wait 3.4
+release
+wait 1.1
+press cage
+release
+wait 3
+press 1
+drag 3 0
+release
+press 2
+drag 3 -1.5
+release
+press 3
+drag 3 -1.5
+release
+press 111
+drag 2 0
+release
+wait 0.2
+press 333
+drag 2 0
+release
+wait 0.2";
+
+	static string Apple (string name)
+	{
+		return "press " + name + "\ndrag 8 -2\nrelease\n";
+	}
+
+	static SpriteRenderer Sprite (string name)
+	{
+		return GameObject.Find (name).GetComponent<SpriteRenderer> ();
+	}
+
+	static bool ColliderOn (string name)
+	{
+		return GameObject.Find (name).GetComponent<BoxCollider> ().enabled;
+	}
+
+	[Fact]
+	public void GardenPlaysFromLevelSelectToNextThenLoadingAndTitleWithAd ()
+	{
+		string output = Play.FromTitle (ToGarden);
+		Assert.Contains ("== scene 7 Garden", output);
+		Assert.Null (GameObject.Find ("btnbtn"));
+		Assert.Equal (0, GameManager.Instance.apple);
+
+		Play.Then (ToApples);
+		Assert.True (Sprite ("grass2").color.a <= 0);
+		Assert.True (Sprite ("2dd").color.a >= 1);
+		Assert.False (Sprite ("ratCage1").enabled);
+		Assert.Equal ("(4.4, 0.42, 0)", GameObject.Find ("rat").transform.position.ToString ());
+		Assert.Equal ("(-4.72, -0.03, 0)", GameObject.Find ("bg").transform.position.ToString ());
+		Assert.Equal (1, Sprite ("rat").sortingOrder);
+		foreach (string piece in new[] { "1", "2", "3", "111", "333" })
+			Assert.False (ColliderOn (piece));
+		Assert.True (ColliderOn ("apple3 (4)"));
+
+		Play.Then (Apple ("apple") + Apple ("apple1") + Apple ("apple2") + Apple ("apple3") + Apple ("apple3 (1)") + Apple ("apple3 (2)"));
+		Assert.Equal (6, GameManager.Instance.apple);
+		Assert.Null (GameObject.Find ("btnbtn"));
+		Play.Then (Apple ("apple3 (3)"));
+		Assert.Equal (7, GameManager.Instance.apple);
+		Assert.NotNull (GameObject.Find ("btnbtn"));
+
+		output = Play.Then ("click btnbtn\nwait 0.1");
+		Assert.Contains ("DorbeVan: video ad shown", output);
+		Assert.Contains ("== scene 8 LoadingScene", output);
+		Assert.Equal (0, LoadingScene.SceneNumber);
+		output = Play.Then ("wait 1");
+		Assert.Contains ("== scene 0 title", output);
+		Assert.Equal (0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void GrassIsNotClearedBeforeItsFadeEnds ()
+	{
+		Play.FromTitle (ToGarden + "\npress grassMachine\ndrag -3 -2\nwait 3.2");
+		Assert.True (Sprite ("grass2").color.a > 0);
+		Assert.False (ColliderOn ("watering"));
+		Assert.False (GameObject.Find ("Gud").GetComponent<ParticleSystem> ().isPlaying);
+
+		Play.Then ("wait 0.2");
+		Assert.True (Sprite ("grass2").color.a <= 0);
+		Assert.True (ColliderOn ("watering"));
+	}
+
+	[Fact]
+	public void AppleDroppedOutsideItsZoneIsNotCounted ()
+	{
+		Play.FromTitle (ToGarden);
+		// As the 333 step leaves it: the apple can be picked up.
+		GameObject.Find ("apple").GetComponent<BoxCollider> ().enabled = true;
+
+		Play.Then ("press apple\ndrag 9 -2\nrelease\npress apple\ndrag 8 -1\nrelease\npress apple\ndrag 7.2 -2\nrelease");
+		Assert.Equal (0, GameManager.Instance.apple);
+		Assert.True (ColliderOn ("apple"));
+
+		Play.Then (Apple ("apple"));
+		Assert.Equal (1, GameManager.Instance.apple);
+		Assert.False (ColliderOn ("apple"));
+	}
+
+	[Fact]
+	public void RatColliderEnteringTheRatStopsItAndSortsItToOne ()
+	{
+		Play.FromTitle (ToGarden + "\ntouch grassMachine rat");
+		Assert.True (ColliderOn ("rat"));
+		Assert.Equal (0, Sprite ("rat").sortingOrder);
+
+		string output = Play.Then ("touch ratCollider rat");
+		Assert.Contains ("1", output.Split ('\n'));
+		Assert.False (ColliderOn ("rat"));
+		Assert.False (ColliderOn ("ratCollider"));
+		Assert.Equal (1, Sprite ("rat").sortingOrder);
+	}
+}
