@@ -35,6 +35,9 @@ public static partial class Program
 		clicks ["next"] = main.nextS;
 		Put<kitchen_Drag> ("closeOwen, openOwen, cage, shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, shampoo, sponch, handle, handleOff, plate1, plate2, cup");
 		Put<kitchen_collider> ("cage, showerBottle, webs, wallHole, dust, spot");
+		Locked ("openOwen, cage, rat, spider1, spider2, spider3, spider4, lizard1, showerBottle, webClear, webs, spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7, paint, wallHole, wall1, wall2, wall3, dustClear, dust, dust1, dust2, dust3, spot, spots1, spots2, spots3, spots4, shampoo, sponch, handle, handleOff, plate1, plate2, cup");
+		// The sink's bubbles start clear: the sponge fills them by 0.01 alpha a frame.
+		GameObject.Find ("bubble").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
 	}
 
 	static void DressUp ()
