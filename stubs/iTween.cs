@@ -79,8 +79,6 @@ public class iTween : MonoBehaviour
 
 	static void Launch (GameObject target, string kind, Vector3 from, Vector3 to, Hashtable args)
 	{
-		foreach (iTween older in Tweens (target).Where (t => t.kind == kind))
-			Destroy (older);
 		iTween tween = target.AddComponent<iTween> ();
 		tween.kind = kind;
 		tween.from = from;
@@ -88,6 +86,14 @@ public class iTween : MonoBehaviour
 		tween.duration = args.ContainsKey ("time") ? Convert.ToSingle (args ["time"])
 			: args.ContainsKey ("speed") ? Vector3.Distance (from, to) / Convert.ToSingle (args ["speed"]) : 1f;
 		tween.loopType = args.ContainsKey ("looptype") ? (LoopType)args ["looptype"] : LoopType.none;
+	}
+
+	// The newest tween of a kind replaces the older ones when it starts, so one asked for again
+	// each frame still moves its object.
+	void Start ()
+	{
+		foreach (iTween older in Tweens (gameObject).TakeWhile (t => t != this).Where (t => t.kind == kind))
+			Destroy (older);
 	}
 
 	void Update ()
