@@ -11,6 +11,7 @@ public static partial class Program
 		clicks ["btn1"] = main.nextScene;
 		Put<Reception_Drag> ("shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, cage, hammer, clear, p1, p2, phoneUp, 121, 128, 129, 130, 131, flowers");
 		Put<Reception_Collider> ("showerBottle, webs, wallHole, dust, spot, cage, hammer");
+		Locked ("showerBottle, spider2, spider3, spider4, lizard1, webClear, webs, spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7, paint, wallHole, wall1, wall2, wall3, dustClear, dust, dust1, dust2, dust3, spot, spots1, spots2, spots3, spots4, cage, rat1, clear, bolt1, bolt2, bolt3, bolt4, p1, p2, phoneUp, 121, 128, 129, 130, 131, flowers");
 	}
 
 	static void Bedroom ()

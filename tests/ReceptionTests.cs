@@ -1,0 +1,155 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class ReceptionTests
+{
+	const string ToRoom = "click btn\nwait 3.5\nclick s1\nwait 1.5\n";
+	// The room's commands, stage by stage; each stage leaves the next one unlocked.
+	static readonly string Pests = "press shower\nrelease\n" + Each ("touch showerBottle {0}\nwait 0.5", "spider1, spider2, spider3, spider4, lizard1") + "wait 0.1\n";
+	static readonly string Webs = "press webClear\nrelease\n" + Hits ("webs", "spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7") + "wait 0.1\n";
+	static readonly string Walls = "press paint\nrelease\n" + Hits ("wallHole", "wall1, wall2, wall3") + "wait 0.1\n";
+	static readonly string Dust = "press dustClear\nrelease\n" + Hits ("dust", "dust1, dust2, dust3") + "wait 0.1\n";
+	static readonly string Spots = "press foam\nrelease\n" + Hits ("spot", "spots1, spots2, spots3, spots4") + "wait 0.1\n";
+	const string Rat = "touch cage rat1\nwait 1.2\n";
+	const string Clear = "press clear\ndrag 0 -1.7\nrelease\n";
+	static readonly string Bolts = Each ("touch hammer {0}\nwait 2.3", "bolt1, bolt2, bolt3, bolt4");
+	static readonly string Items = Each ("press {0}\ndrag {1} {2}\nrelease\nwait 0.3",
+		"p1 -3.5 -1, p2 -3.5 -1, phoneUp 0.2 0, 121 2 0, 128 2 0, 129 2 0, 130 2 0, 131 2 0, flowers -1.5 0");
+	static readonly string ToClear = ToRoom + Pests + Webs + Walls + Dust + Spots + Rat;
+
+	static string Each (string format, string list)
+	{
+		return string.Concat (list.Split (',').Select (item => string.Format (format + "\n", item.Trim ().Split (' '))));
+	}
+
+	static string Hits (string tool, string targets)
+	{
+		return Each (string.Join ("\n", Enumerable.Repeat ("touch " + tool + " {0}", 3)), targets);
+	}
+
+	static GameObject Find (string name) { return GameObject.Find (name); }
+	static bool Collider (string name) { return Find (name).GetComponent<BoxCollider> ().enabled; }
+	static SpriteRenderer Sprite (string name) { return Find (name).GetComponent<SpriteRenderer> (); }
+
+	static void At (float x, float y, Vector3 position)
+	{
+		Assert.True (Math.Abs (position.x - x) < 0.001f && Math.Abs (position.y - y) < 0.001f, "expected (" + x + ", " + y + "), was " + position);
+	}
+
+	[Fact]
+	public void PlaysFromLevelSelectToNextButtonAndOnThroughAdAndLoadingToSelect ()
+	{
+		string output = Play.FromTitle (ToRoom + Pests + Webs + Walls + Dust + Spots + Rat + Clear + Bolts);
+		Assert.Contains ("== scene 2 Reception", output);
+		Assert.Null (Find ("btn1"));
+		output += Play.Then (Items);
+		Assert.NotNull (Find ("btn1"));
+		Assert.DoesNotContain ("couldn't be called", output);
+
+		output = Play.Then ("click btn1\nwait 0.1");
+		Assert.Contains ("DorbeVan: interstitial ad shown", output);
+		Assert.Contains ("== scene 8 LoadingScene", output);
+		Assert.Equal (1, LoadingScene.SceneNumber);
+		Assert.DoesNotContain ("== scene 1", output);
+		output = Play.Then ("wait 1.1");
+		Assert.Contains ("== scene 1 select", output);
+	}
+
+	[Fact]
+	public void TargetFadesByFourTenthsAHitAndTheThirdClearsItAndUnlocksOnlyTheNext ()
+	{
+		Play.FromTitle (ToRoom + Pests + "press webClear\nrelease\ntouch webs spiderWeb1");
+		Assert.Equal (1f, Sprite ("spiderWeb1").color.a);
+
+		Play.Then ("touch webs spiderWeb");
+		Assert.Equal (0.6, Sprite ("spiderWeb").color.a, 3);
+		Assert.True (Sprite ("spiderWeb").enabled);
+		Play.Then ("touch webs spiderWeb");
+		Assert.Equal (0.2, Sprite ("spiderWeb").color.a, 3);
+		Assert.True (Collider ("spiderWeb"));
+		Assert.False (Collider ("spiderWeb1"));
+
+		Play.Then ("touch webs spiderWeb");
+		Assert.False (Sprite ("spiderWeb").enabled);
+		Assert.False (Collider ("spiderWeb"));
+		Assert.True (Collider ("spiderWeb1"));
+		Assert.False (Collider ("spiderWeb2"));
+
+		// The hint hand moves on with the steps: hand8 stays until spiderWeb2 is cleared.
+		Play.Then (Hits ("webs", "spiderWeb1"));
+		Assert.True (Sprite ("hand8").enabled);
+		Play.Then (Hits ("webs", "spiderWeb2"));
+		Assert.False (Sprite ("hand8").enabled);
+		Assert.True (Collider ("spiderWeb3"));
+		Assert.False (Collider ("spiderWeb4"));
+	}
+
+	[Fact]
+	public void DropCountsOnlyInsideItsZoneOncePerPressAndReleaseSnapsBackBeforeTheTween ()
+	{
+		Play.FromTitle (ToClear);
+		Vector3 start = Find ("clear").transform.position;
+		Play.Then ("press clear\ndrag 0 -1.0\nwait 0.2");
+		Assert.True (Sprite ("clear").enabled);
+		Assert.False (Collider ("bolt1"));
+		Play.Then ("release");
+		At (start.x, start.y, Find ("clear").transform.position);
+
+		// Held in the zone, every frame drags again, but the drop counts once: the hammer's move
+		// is not restarted and ends on its spot.
+		Play.Then ("press clear\ndrag 0 -1.7\nwait 1.2");
+		Assert.False (Sprite ("clear").enabled);
+		Assert.True (Collider ("bolt1"));
+		At (-2.25f, -1.33f, Find ("hammer").transform.position);
+		Play.Then ("release");
+		At (start.x, start.y, Find ("clear").transform.position);
+
+		Play.Then (Bolts + "press p1\ndrag -2.9 -1\nwait 0.3");
+		Assert.True (Collider ("p1"));
+		Assert.False (Collider ("p2"));
+		Play.Then ("release\npress p1\ndrag -3.5 -1\nrelease");
+		At (0, 0, Find ("p1").transform.position);
+		Assert.False (Collider ("p1"));
+		Play.Then ("wait 0.3");
+		Assert.True (Collider ("p2"));
+		Play.Then ("wait 1");
+		At (-4.37f, -0.96f, Find ("p1").transform.position);
+	}
+
+	[Fact]
+	public void HammerStrikesTheFourBoltsOnItsTimersAndAgainOnASecondVisit ()
+	{
+		Play.FromTitle (ToClear + Clear + "touch hammer bolt1");
+		Assert.False (Collider ("hammer"));
+		float[][] spots = { new[] { -0.82f, -1.87f }, new[] { -0.56f, -1.6f }, new[] { -0.19f, -1.68f }, new[] { -0.05f, -1.96f } };
+		for (int bolt = 1; bolt <= 4; bolt++) {
+			if (bolt > 1)
+				Play.Then ("touch hammer bolt" + bolt);
+			// A second touch while the strike runs starts no second chain.
+			Play.Then ("touch hammer bolt" + bolt + "\nwait 1.3");
+			Assert.Equal (bolt, GameManager.Instance.hammerPlacement);
+			Assert.Equal (bolt - 1, GameManager.Instance.countBolt);
+			At (spots [bolt - 1] [0], spots [bolt - 1] [1], Find ("hammer").transform.position);
+			Assert.False (Collider ("hammer"));
+			Play.Then ("wait 1");
+			Assert.Equal (bolt, GameManager.Instance.countBolt);
+			Assert.True (Collider ("hammer"));
+			Assert.False (Collider ("bolt" + bolt));
+			if (bolt < 4)
+				Assert.True (Collider ("bolt" + (bolt + 1)));
+		}
+		Assert.True (Collider ("p1"));
+		Play.Then ("wait 1");
+		At (-9.98f, -1.05f, Find ("hammer").transform.position);
+
+		Application.LoadLevel ("Reception");
+		Play.Then ("wait 0.1");
+		Assert.Equal (0, GameManager.Instance.countBolt);
+		Assert.Equal (0, GameManager.Instance.hammerPlacement);
+		Play.Then (Pests + Webs + Walls + Dust + Spots + Rat + Clear + "touch hammer bolt1\nwait 2.3");
+		Assert.Equal (1, GameManager.Instance.countBolt);
+		Assert.True (Collider ("bolt2"));
+	}
+}
