@@ -27,6 +27,8 @@ public static partial class Program
 		clicks ["btnNext2"] = main.nextButton;
 		Put<bath_Drag> ("hammer, 2, shower, webClear, paint, dustClear, foam, showerBottle, webs, wallHole, dust, spot, waterTool, waterT, mudTool, mudT, collideBath, mirror, shampoo, toothPaste, tubeSeprate, btnOn");
 		Put<bath_Collider> ("hammer, 2, showerBottle, webs, wallHole, dust, spot, waterT, mudT");
+		Locked ("2, 22, spider1, spider2, spider3, spider4, lizard1, webClear, spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7, paint, wall1, wall2, wall3, dustClear, dust1, dust2, dust3, spots1, spots2, spots3, spots4, water1, water2, waterTool, mudDirt, mudTool, collideBath");
+		Locked ("showerBottle, webs, wallHole, dust, spot, waterT, mudT, mirror, shampoo, toothPaste, tubeSeprate, btnOn");
 	}
 
 	static void Kitchen ()
