@@ -19,6 +19,7 @@ public static partial class Program
 		clicks ["btnBed"] = main.nextnext;
 		Put<Bed_Drag> ("shower, webClear, paint, dustClear, showerBottle, webs, wallHole, dust, holder, off, btnOn, p1, p2, d2, cap, bag, s1, dressing1, dressing2, nailPolish, door, foodbox");
 		Put<CollideScript> ("showerBottle, webs, wallHole, dust");
+		Locked ("showerBottle, webs, wallHole, dust, spider2, lizard1, webClear, spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, paint, wall1, wall2, wall3, dustClear, dust1, dust2, dust3, holder, off, btnOn, p1, p2, d2, cap, bag, s1, dressing1, dressing2, nailPolish, door, foodbox");
 	}
 
 	static void Bathroom ()
