@@ -1,11 +1,11 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 public class BathroomTests
 {
 	// The room's commands, a stage a string; a tool's three hits on each piece are spelled out by Tool.
-	const string Start = "click btn\nwait 3.5\nclick s3\nwait 1.5\nwait 1\n";
+	static readonly string Start = ToLevel (3) + "wait 1\n";
 	const string Hammer = "press hammer\ndrag -0.6 0.2\ntouch hammer pipe1\nrelease\n";
 	const string Tape = "press 2\ndrag 2.5 -2\ntouch 2 22\nrelease\nwait 1.1\n";
 	const string Shower = "press shower\nrelease\nwait 1\npress showerBottle\ndrag 2 -1\n";
@@ -15,8 +15,7 @@ public class BathroomTests
 
 	static string Tool (string button, string tool, string pieces)
 	{
-		string hits = string.Concat (pieces.Split (',').Select (p => string.Concat (Enumerable.Repeat ("touch " + tool + " " + p.Trim () + "\n", 3))));
-		return "press " + button + "\nrelease\nwait 1\npress " + tool + "\ndrag 3 0\n" + hits + "release\nwait 0.1\n";
+		return "press " + button + "\nrelease\nwait 1\npress " + tool + "\ndrag 3 0\n" + Hits (tool, pieces) + "release\nwait 0.1\n";
 	}
 
 	static readonly string Cleaning = Tool ("webClear", "webs", "spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7")
@@ -26,8 +25,6 @@ public class BathroomTests
 	static readonly string ToMirror = Start + Hammer + "wait 8.3\n" + Tape + Pests + Cleaning + "press collideBath\nrelease\n";
 
 	static GameObject Go (string name) { return GameObject.Find (name); }
-	static bool On (string name) { return Go (name).GetComponent<BoxCollider> ().enabled; }
-	static bool Shown (string name) { return Go (name).GetComponent<SpriteRenderer> ().enabled; }
 	static bool Sounding (string name) { return Go (name).GetComponent<AudioSource> ().isPlaying; }
 	static bool Playing (string name) { return Go (name).GetComponent<ParticleSystem> ().isPlaying; }
 	static Vector3 At (string name) { return Go (name).transform.position; }
@@ -45,11 +42,7 @@ public class BathroomTests
 		Assert.False (Shown ("tubeSeprate"));
 		Assert.DoesNotContain ("couldn't be called", output);
 
-		output = Play.Then ("click btnNext2\nwait 0.1");
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (1, LoadingScene.SceneNumber);
-		Assert.DoesNotContain ("== scene 1", output);
-		Assert.Contains ("== scene 1 select", Play.Then ("wait 1"));
+		Leave ("btnNext2", null, 1, "select");
 	}
 
 	[Fact]
@@ -57,7 +50,7 @@ public class BathroomTests
 	{
 		Play.FromTitle (Start + Hammer);
 		// The hammer is taken from the player at once: no collider, no drag script, no snap back.
-		Assert.False (On ("hammer"));
+		Assert.False (Collider ("hammer"));
 		Assert.Null (Go ("hammer").GetComponent<bath_Drag> ());
 		Assert.Equal ("(-0.6, 0.2, 0)", At ("hammer").ToString ());
 
@@ -72,9 +65,9 @@ public class BathroomTests
 		Assert.False (Playing ("pipeParticle"));
 		Assert.True (Playing ("pipeParticle1"));
 		Play.Then ("wait 2.8");
-		Assert.True (On ("pipe1"));
+		Assert.True (Collider ("pipe1"));
 		Play.Then ("wait 0.2");
-		Assert.False (On ("pipe1"));
+		Assert.False (Collider ("pipe1"));
 		Assert.True (Playing ("Gud"));
 		Assert.False (Shown ("handpipe"));
 		Play.Then ("wait 0.8");
@@ -88,21 +81,21 @@ public class BathroomTests
 
 		// The strip stays locked until the last timer, 8.2 s after the strike began.
 		Play.Then ("wait 0.8\npress 2\ndrag 2.5 -2\ntouch 2 22\nrelease");
-		Assert.False (On ("2"));
+		Assert.False (Collider ("2"));
 		Assert.True (Shown ("2"));
 		Play.Then ("wait 0.2");
-		Assert.True (On ("2"));
-		Assert.True (On ("22"));
+		Assert.True (Collider ("2"));
+		Assert.True (Collider ("22"));
 		Assert.True (Shown ("handpipe"));
 
 		Play.Then ("press 2\ndrag 2.5 -2\ntouch 2 22\nrelease\nwait 0.1");
 		Assert.False (Shown ("2"));
-		Assert.False (On ("2") || On ("22") || Shown ("handpipe"));
+		Assert.False (Collider ("2") || Collider ("22") || Shown ("handpipe"));
 		Assert.False (Playing ("pipeParticle1"));
 		Play.Then ("wait 0.8");
-		Assert.False (On ("spider1"));
+		Assert.False (Collider ("spider1"));
 		Play.Then ("wait 0.2");
-		Assert.True (On ("spider1"));
+		Assert.True (Collider ("spider1"));
 	}
 
 	[Fact]
@@ -113,26 +106,26 @@ public class BathroomTests
 		Assert.False (Playing ("Gud2"));
 
 		Play.Then ("touch showerBottle spider1");
-		Assert.False (Shown ("spider1") || On ("spider1") || Shown ("hand1"));
+		Assert.False (Shown ("spider1") || Collider ("spider1") || Shown ("hand1"));
 		Assert.True (Shown ("spider11"));
 		Assert.True (Go ("spider11").GetComponent<Rigidbody> ().useGravity);
 		Play.Then ("wait 0.4\ntouch showerBottle spider2");
-		Assert.False (On ("spider2"));
+		Assert.False (Collider ("spider2"));
 		Assert.True (Shown ("spider2"));
 		Play.Then ("wait 0.1");
-		Assert.True (On ("spider2"));
-		Assert.False (On ("spider3"));
+		Assert.True (Collider ("spider2"));
+		Assert.False (Collider ("spider3"));
 
 		Play.Then ("touch showerBottle spider2\nwait 0.5\ntouch showerBottle spider3\nwait 0.5\ntouch showerBottle spider4\nwait 0.5");
 		Assert.False (Shown ("hand2") || Shown ("hand3") || Shown ("hand4"));
-		Assert.True (On ("lizard1"));
+		Assert.True (Collider ("lizard1"));
 		Play.Then ("touch showerBottle lizard1\nwait 0.4");
-		Assert.False (On ("webClear"));
+		Assert.False (Collider ("webClear"));
 		Assert.NotNull (Go ("showerBottle").GetComponent<bath_Drag> ());
 		Play.Then ("wait 0.1");
-		Assert.True (On ("webClear"));
-		Assert.True (On ("spiderWeb"));
-		Assert.False (On ("spiderWeb1"));
+		Assert.True (Collider ("webClear"));
+		Assert.True (Collider ("spiderWeb"));
+		Assert.False (Collider ("spiderWeb1"));
 		Assert.False (Shown ("hand7"));
 		Assert.Null (Go ("showerBottle").GetComponent<bath_Drag> ());
 	}
@@ -141,34 +134,34 @@ public class BathroomTests
 	public void MirrorOpensASecondAfterTheBathAndEachDropCountsOncePerPress ()
 	{
 		Play.FromTitle (ToMirror + "wait 0.9\npress mirror\ndrag 1 1.5\nrelease");
-		Assert.False (On ("mirror"));
+		Assert.False (Collider ("mirror"));
 		Assert.False (Playing ("Gud22"));
 
 		Play.Then ("wait 0.2\npress mirror\ndrag 1 1.5");
 		Assert.True (Playing ("Gud22"));
-		Assert.False (On ("mirror"));
+		Assert.False (Collider ("mirror"));
 		// Held on in the zone, the drop does not run again.
 		Go ("Gud22").GetComponent<ParticleSystem> ().Stop ();
 		Play.Then ("wait 0.1");
 		Assert.False (Playing ("Gud22"));
-		Assert.False (On ("shampoo"));
+		Assert.False (Collider ("shampoo"));
 
 		// The release snaps the mirror back to where it was pressed; its tween then takes it to its spot.
 		Play.Then ("release");
 		Assert.Equal ("(0, 0, 0)", At ("mirror").ToString ());
 		Play.Then ("wait 0.1");
-		Assert.True (On ("shampoo"));
-		Assert.False (On ("toothPaste"));
+		Assert.True (Collider ("shampoo"));
+		Assert.False (Collider ("toothPaste"));
 		Play.Then ("wait 1");
 		Assert.Equal ("(1.5, 1.58, 0)", At ("mirror").ToString ());
 
 		Play.Then ("press shampoo\n" + Drop + "press toothPaste\n" + Drop);
-		Assert.False (On ("btnOn"));
+		Assert.False (Collider ("btnOn"));
 		Assert.Equal ("(1.68, -2.33, 0)", At ("tubeSeprate").ToString ());
 		Play.Then ("press tubeSeprate\ndrag 1 1.5\nrelease");
 		Assert.Equal ("(1.68, -2.33, 0)", At ("tubeSeprate").ToString ());
 		Play.Then ("wait 1.3");
 		Assert.Equal ("(1.48, 2.44, 0)", At ("tubeSeprate").ToString ());
-		Assert.True (On ("btnOn"));
+		Assert.True (Collider ("btnOn"));
 	}
 }

@@ -1,12 +1,13 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 public class BedroomTests
 {
 	// The room's commands as a compact script: the level select, then each step of Bed_Main,
 	// Bed_Drag and CollideScript in the order the scripts unlock them.
-	const string ToBedroom = "click btn\nwait 3.5\nclick s2\nwait 1.5\n";
+	static readonly string ToBedroom = ToLevel (2);
 
 	const string Pests = "press shower\nrelease\nwait 1\npress showerBottle\n"
 		+ "touch showerBottle spider1\nwait 0.6\ntouch showerBottle spider2\nwait 0.6\ntouch showerBottle lizard1\nwait 0.6\nrelease\n";
@@ -29,8 +30,7 @@ public class BedroomTests
 	/// <summary>Presses the tool's button, then rubs each target with the tool three times.</summary>
 	static string Tool (string button, string tool, string targets)
 	{
-		string hits = string.Concat (targets.Split (',').Select (t => string.Concat (Enumerable.Repeat ("touch " + tool + " " + t.Trim () + "\n", 3))));
-		return "press " + button + "\nrelease\nwait 1\npress " + tool + "\n" + hits + "release\nwait 0.1\n";
+		return "press " + button + "\nrelease\nwait 1\npress " + tool + "\n" + Hits (tool, targets) + "release\nwait 0.1\n";
 	}
 
 	/// <summary>Drags the item to X Y and lets it go, then waits for its delayed step.</summary>
@@ -38,10 +38,6 @@ public class BedroomTests
 	{
 		return "press " + item + "\ndrag " + xy + "\nrelease\nwait 0.3\n";
 	}
-
-	static bool Collider (string name) { return GameObject.Find (name).GetComponent<BoxCollider> ().enabled; }
-
-	static SpriteRenderer Sprite (string name) { return GameObject.Find (name).GetComponent<SpriteRenderer> (); }
 
 	static void At (float x, float y, string name)
 	{
@@ -66,10 +62,7 @@ public class BedroomTests
 		Assert.True (GameObject.Find ("parrot").GetComponent<Animator> ().enabled);
 		Assert.DoesNotContain ("couldn't be called", output);
 
-		output = Play.Then ("click btnBed\nwait 0.1");
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (1, LoadingScene.SceneNumber);
-		Assert.Contains ("== scene 1 select", Play.Then ("wait 1"));
+		Leave ("btnBed", null, 1, "select");
 	}
 
 	[Fact]

@@ -1,11 +1,12 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
+using static Play;
 
 public class DressUpTests
 {
 	// From the title through the level select into the Dress-up (scene 6).
-	const string ToDressUp = "click btn\nwait 3.5\nclick s5\nwait 1.5\n";
+	static readonly string ToDressUp = ToLevel (5);
 
 	// Each pick is a tap: press, then let go.
 	static string Picks (params string[] items)
@@ -19,11 +20,6 @@ public class DressUpTests
 	static Dress_Up Room ()
 	{
 		return GameObject.Find ("main").GetComponent<Dress_Up> ();
-	}
-
-	static bool Shown (string name)
-	{
-		return GameObject.Find (name).GetComponent<SpriteRenderer> ().enabled;
 	}
 
 	static float X (string name)
@@ -61,12 +57,7 @@ public class DressUpTests
 		Assert.True (Shown ("d33") && Shown ("b22"));
 		Assert.NotNull (GameObject.Find ("btnNext"));
 
-		output = Play.Then ("click btnNext\nwait 0.1");
-		Assert.Contains ("DorbeVan: interstitial ad shown", output);
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (1, LoadingScene.SceneNumber);
-		output = Play.Then ("wait 1.1");
-		Assert.Contains ("== scene 1 select", output);
+		Leave ("btnNext", "interstitial", 1, "select");
 	}
 
 	[Fact]

@@ -1,9 +1,10 @@
 using UnityEngine;
 using Xunit;
+using static Play;
 
 public class GardenTests
 {
-	const string ToGarden = "click btn\nwait 3.5\nclick s6\nwait 1.5";
+	static readonly string ToGarden = ToLevel (6);
 
 	// Mow, water, free the rat, then stack 1, 2, 3, 111, 333; the apples follow.
 	const string ToApples = @"press grassMachine
@@ -42,16 +43,6 @@ wait 0.2";
 		return "press " + name + "\ndrag 8 -2\nrelease\n";
 	}
 
-	static SpriteRenderer Sprite (string name)
-	{
-		return GameObject.Find (name).GetComponent<SpriteRenderer> ();
-	}
-
-	static bool ColliderOn (string name)
-	{
-		return GameObject.Find (name).GetComponent<BoxCollider> ().enabled;
-	}
-
 	[Fact]
 	public void GardenPlaysFromLevelSelectToNextThenLoadingAndTitleWithAd ()
 	{
@@ -68,8 +59,8 @@ wait 0.2";
 		Assert.Equal ("(-4.72, -0.03, 0)", GameObject.Find ("bg").transform.position.ToString ());
 		Assert.Equal (1, Sprite ("rat").sortingOrder);
 		foreach (string piece in new[] { "1", "2", "3", "111", "333" })
-			Assert.False (ColliderOn (piece));
-		Assert.True (ColliderOn ("apple3 (4)"));
+			Assert.False (Collider (piece));
+		Assert.True (Collider ("apple3 (4)"));
 
 		Play.Then (Apple ("apple") + Apple ("apple1") + Apple ("apple2") + Apple ("apple3") + Apple ("apple3 (1)") + Apple ("apple3 (2)"));
 		Assert.Equal (6, GameManager.Instance.apple);
@@ -78,26 +69,20 @@ wait 0.2";
 		Assert.Equal (7, GameManager.Instance.apple);
 		Assert.NotNull (GameObject.Find ("btnbtn"));
 
-		output = Play.Then ("click btnbtn\nwait 0.1");
-		Assert.Contains ("DorbeVan: video ad shown", output);
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (0, LoadingScene.SceneNumber);
-		output = Play.Then ("wait 1");
-		Assert.Contains ("== scene 0 title", output);
-		Assert.Equal (0, Application.loadedLevel);
+		Leave ("btnbtn", "video", 0, "title");
 	}
 
 	[Fact]
 	public void GrassIsNotClearedBeforeItsFadeEnds ()
 	{
-		Play.FromTitle (ToGarden + "\npress grassMachine\ndrag -3 -2\nwait 3.2");
+		Play.FromTitle (ToGarden + "press grassMachine\ndrag -3 -2\nwait 3.2");
 		Assert.True (Sprite ("grass2").color.a > 0);
-		Assert.False (ColliderOn ("watering"));
+		Assert.False (Collider ("watering"));
 		Assert.False (GameObject.Find ("Gud").GetComponent<ParticleSystem> ().isPlaying);
 
 		Play.Then ("wait 0.2");
 		Assert.True (Sprite ("grass2").color.a <= 0);
-		Assert.True (ColliderOn ("watering"));
+		Assert.True (Collider ("watering"));
 	}
 
 	[Fact]
@@ -109,24 +94,24 @@ wait 0.2";
 
 		Play.Then ("press apple\ndrag 9 -2\nrelease\npress apple\ndrag 8 -1\nrelease\npress apple\ndrag 7.2 -2\nrelease");
 		Assert.Equal (0, GameManager.Instance.apple);
-		Assert.True (ColliderOn ("apple"));
+		Assert.True (Collider ("apple"));
 
 		Play.Then (Apple ("apple"));
 		Assert.Equal (1, GameManager.Instance.apple);
-		Assert.False (ColliderOn ("apple"));
+		Assert.False (Collider ("apple"));
 	}
 
 	[Fact]
 	public void RatColliderEnteringTheRatStopsItAndSortsItToOne ()
 	{
-		Play.FromTitle (ToGarden + "\ntouch grassMachine rat");
-		Assert.True (ColliderOn ("rat"));
+		Play.FromTitle (ToGarden + "touch grassMachine rat");
+		Assert.True (Collider ("rat"));
 		Assert.Equal (0, Sprite ("rat").sortingOrder);
 
 		string output = Play.Then ("touch ratCollider rat");
 		Assert.Contains ("1", output.Split ('\n'));
-		Assert.False (ColliderOn ("rat"));
-		Assert.False (ColliderOn ("ratCollider"));
+		Assert.False (Collider ("rat"));
+		Assert.False (Collider ("ratCollider"));
 		Assert.Equal (1, Sprite ("rat").sortingOrder);
 	}
 }

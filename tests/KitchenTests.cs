@@ -1,19 +1,10 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 public class KitchenTests
 {
-	const string ToKitchen = "click btn\nwait 3.5\nclick s4\nwait 1.5";
-
-	// Each three-contact target of the webs, walls, dust and spots stages.
-	static string Wipe (string tool, string targets)
-	{
-		return string.Concat (targets.Split (' ').Select (t => string.Concat (Enumerable.Repeat ("touch " + tool + " " + t + "\n", 3))));
-	}
-
-	static bool Collider (string name) { return GameObject.Find (name).GetComponent<BoxCollider> ().enabled; }
-	static bool Sprite (string name) { return GameObject.Find (name).GetComponent<SpriteRenderer> ().enabled; }
+	static readonly string ToKitchen = ToLevel (4);
 
 	[Fact]
 	public void PlaysFromTheLevelSelectToNextAndOnThroughTheLoadingScreenToTheSelect ()
@@ -28,10 +19,10 @@ public class KitchenTests
 			"touch showerBottle spider1\nwait 0.6\ntouch showerBottle spider2\nwait 0.6\ntouch showerBottle spider3\nwait 0.6\n" +
 			"touch showerBottle spider4\nwait 0.6\ntouch showerBottle lizard1\nwait 0.6\n" +
 			"press webClear\nrelease\nwait 0.1\n" +
-			Wipe ("webs", "spiderWeb spiderWeb1 spiderWeb2 spiderWeb3 spiderWeb4 spiderWeb5 spiderWeb6 spiderWeb7") +
-			"wait 0.1\npress paint\nrelease\nwait 0.1\n" + Wipe ("wallHole", "wall1 wall2 wall3") +
-			"wait 0.1\npress dustClear\nrelease\nwait 0.1\n" + Wipe ("dust", "dust1 dust2 dust3") +
-			"wait 0.1\npress foam\nrelease\nwait 0.1\n" + Wipe ("spot", "spots1 spots2 spots3 spots4") +
+			Hits ("webs", "spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7") +
+			"wait 0.1\npress paint\nrelease\nwait 0.1\n" + Hits ("wallHole", "wall1, wall2, wall3") +
+			"wait 0.1\npress dustClear\nrelease\nwait 0.1\n" + Hits ("dust", "dust1, dust2, dust3") +
+			"wait 0.1\npress foam\nrelease\nwait 0.1\n" + Hits ("spot", "spots1, spots2, spots3, spots4") +
 			"wait 0.1\npress shampoo\ndrag -1 -1\nrelease\nwait 1.6\n" +
 			"press sponch\ndrag -1 -1\nwait 3.4\nrelease\n" +
 			"press handle\ndrag -2.6 -1\nrelease\nwait 6.1\n" +
@@ -42,15 +33,10 @@ public class KitchenTests
 		Assert.Null (GameObject.Find ("next"));
 		output += Play.Then ("wait 0.6");
 		Assert.NotNull (GameObject.Find ("next"));
-		Assert.False (Sprite ("openDoor1"));
+		Assert.False (Shown ("openDoor1"));
 		Assert.DoesNotContain ("couldn't be called", output);
 
-		output = Play.Then ("click next\nwait 0.1");
-		Assert.Contains ("DorbeVan: interstitial ad shown", output);
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (1, LoadingScene.SceneNumber);
-		output = Play.Then ("wait 1.1");
-		Assert.Contains ("== scene 1 select", output);
+		Leave ("next", "interstitial", 1, "select");
 	}
 
 	[Fact]
@@ -63,21 +49,21 @@ public class KitchenTests
 		// Held just left of the sink (x -3.42 is its left edge): nothing fills.
 		Play.Then ("press sponch\ndrag -3.6 0\nwait 2");
 		Assert.Equal (0f, bubble.color.a);
-		Assert.True (Sprite ("liquid1"));
+		Assert.True (Shown ("liquid1"));
 
 		// 91 frames inside: filling, not full, so the tap stays locked and the dishes muddy.
 		Play.Then ("drag -1 -1\nwait 3");
 		Assert.InRange (bubble.color.a, 0.9f, 0.92f);
-		Assert.False (Sprite ("liquid1"));
+		Assert.False (Shown ("liquid1"));
 		Assert.False (Collider ("handle"));
-		Assert.True (Sprite ("plate1Mud"));
+		Assert.True (Shown ("plate1Mud"));
 
 		Play.Then ("wait 0.4\nrelease");
 		Assert.True (bubble.color.a >= 1f);
 		Assert.True (Collider ("handle"));
-		Assert.False (Sprite ("plate1Mud"));
-		Assert.False (Sprite ("plate2Mud"));
-		Assert.False (Sprite ("cupMud"));
+		Assert.False (Shown ("plate1Mud"));
+		Assert.False (Shown ("plate2Mud"));
+		Assert.False (Shown ("cupMud"));
 	}
 
 	[Fact]
@@ -99,16 +85,16 @@ public class KitchenTests
 		Assert.True (GameObject.Find ("waterSound").GetComponent<AudioSource> ().isPlaying);
 		Assert.False (Collider ("handle"));
 		Play.Then ("wait 0.8");
-		Assert.False (Sprite ("water"));
+		Assert.False (Shown ("water"));
 		Play.Then ("wait 0.2");
-		Assert.True (Sprite ("water"));
-		Assert.True (Sprite ("water1"));
+		Assert.True (Shown ("water"));
+		Assert.True (Shown ("water1"));
 		Play.Then ("wait 1.8");
-		Assert.False (Sprite ("sinkBubble"));
-		Assert.True (Sprite ("bubble"));
+		Assert.False (Shown ("sinkBubble"));
+		Assert.True (Shown ("bubble"));
 		Play.Then ("wait 0.2");
-		Assert.True (Sprite ("sinkBubble"));
-		Assert.False (Sprite ("bubble"));
+		Assert.True (Shown ("sinkBubble"));
+		Assert.False (Shown ("bubble"));
 		Play.Then ("wait 1.8");
 		Assert.False (Collider ("handleOff"));
 		Play.Then ("wait 0.2");
@@ -117,9 +103,9 @@ public class KitchenTests
 		// Turned off: the bubbles go at 1 s, the stream and sound at 2 s, the water at 3 s,
 		// which lets the first plate be taken.
 		Play.Then ("press handleOff\ndrag -2.6 -1\nrelease\nwait 0.9");
-		Assert.True (Sprite ("sinkBubble"));
+		Assert.True (Shown ("sinkBubble"));
 		Play.Then ("wait 0.2");
-		Assert.False (Sprite ("sinkBubble"));
+		Assert.False (Shown ("sinkBubble"));
 		Play.Then ("wait 0.8");
 		Assert.True (stream.isPlaying);
 		Assert.True (Collider ("handleOff"));
@@ -128,11 +114,11 @@ public class KitchenTests
 		Assert.False (GameObject.Find ("waterSound").GetComponent<AudioSource> ().isPlaying);
 		Assert.False (Collider ("handleOff"));
 		Play.Then ("wait 0.8");
-		Assert.True (Sprite ("water"));
+		Assert.True (Shown ("water"));
 		Assert.False (Collider ("plate1"));
 		Play.Then ("wait 0.2");
-		Assert.False (Sprite ("water"));
-		Assert.True (Sprite ("hand24"));
+		Assert.False (Shown ("water"));
+		Assert.True (Shown ("hand24"));
 		Assert.True (Collider ("plate1"));
 	}
 }

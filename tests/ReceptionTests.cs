@@ -2,10 +2,11 @@ using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Play;
 
 public class ReceptionTests
 {
-	const string ToRoom = "click btn\nwait 3.5\nclick s1\nwait 1.5\n";
+	static readonly string ToRoom = ToLevel (1);
 	// The room's commands, stage by stage; each stage leaves the next one unlocked.
 	static readonly string Pests = "press shower\nrelease\n" + Each ("touch showerBottle {0}\nwait 0.5", "spider1, spider2, spider3, spider4, lizard1") + "wait 0.1\n";
 	static readonly string Webs = "press webClear\nrelease\n" + Hits ("webs", "spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7") + "wait 0.1\n";
@@ -24,14 +25,6 @@ public class ReceptionTests
 		return string.Concat (list.Split (',').Select (item => string.Format (format + "\n", item.Trim ().Split (' '))));
 	}
 
-	static string Hits (string tool, string targets)
-	{
-		return Each (string.Join ("\n", Enumerable.Repeat ("touch " + tool + " {0}", 3)), targets);
-	}
-
-	static GameObject Find (string name) { return GameObject.Find (name); }
-	static bool Collider (string name) { return Find (name).GetComponent<BoxCollider> ().enabled; }
-	static SpriteRenderer Sprite (string name) { return Find (name).GetComponent<SpriteRenderer> (); }
 
 	static void At (float x, float y, Vector3 position)
 	{
@@ -43,18 +36,12 @@ public class ReceptionTests
 	{
 		string output = Play.FromTitle (ToRoom + Pests + Webs + Walls + Dust + Spots + Rat + Clear + Bolts);
 		Assert.Contains ("== scene 2 Reception", output);
-		Assert.Null (Find ("btn1"));
+		Assert.Null (GameObject.Find ("btn1"));
 		output += Play.Then (Items);
-		Assert.NotNull (Find ("btn1"));
+		Assert.NotNull (GameObject.Find ("btn1"));
 		Assert.DoesNotContain ("couldn't be called", output);
 
-		output = Play.Then ("click btn1\nwait 0.1");
-		Assert.Contains ("DorbeVan: interstitial ad shown", output);
-		Assert.Contains ("== scene 8 LoadingScene", output);
-		Assert.Equal (1, LoadingScene.SceneNumber);
-		Assert.DoesNotContain ("== scene 1", output);
-		output = Play.Then ("wait 1.1");
-		Assert.Contains ("== scene 1 select", output);
+		Leave ("btn1", "interstitial", 1, "select");
 	}
 
 	[Fact]
@@ -90,32 +77,32 @@ public class ReceptionTests
 	public void DropCountsOnlyInsideItsZoneOncePerPressAndReleaseSnapsBackBeforeTheTween ()
 	{
 		Play.FromTitle (ToClear);
-		Vector3 start = Find ("clear").transform.position;
+		Vector3 start = GameObject.Find ("clear").transform.position;
 		Play.Then ("press clear\ndrag 0 -1.0\nwait 0.2");
 		Assert.True (Sprite ("clear").enabled);
 		Assert.False (Collider ("bolt1"));
 		Play.Then ("release");
-		At (start.x, start.y, Find ("clear").transform.position);
+		At (start.x, start.y, GameObject.Find ("clear").transform.position);
 
 		// Held in the zone, every frame drags again, but the drop counts once: the hammer's move
 		// is not restarted and ends on its spot.
 		Play.Then ("press clear\ndrag 0 -1.7\nwait 1.2");
 		Assert.False (Sprite ("clear").enabled);
 		Assert.True (Collider ("bolt1"));
-		At (-2.25f, -1.33f, Find ("hammer").transform.position);
+		At (-2.25f, -1.33f, GameObject.Find ("hammer").transform.position);
 		Play.Then ("release");
-		At (start.x, start.y, Find ("clear").transform.position);
+		At (start.x, start.y, GameObject.Find ("clear").transform.position);
 
 		Play.Then (Bolts + "press p1\ndrag -2.9 -1\nwait 0.3");
 		Assert.True (Collider ("p1"));
 		Assert.False (Collider ("p2"));
 		Play.Then ("release\npress p1\ndrag -3.5 -1\nrelease");
-		At (0, 0, Find ("p1").transform.position);
+		At (0, 0, GameObject.Find ("p1").transform.position);
 		Assert.False (Collider ("p1"));
 		Play.Then ("wait 0.3");
 		Assert.True (Collider ("p2"));
 		Play.Then ("wait 1");
-		At (-4.37f, -0.96f, Find ("p1").transform.position);
+		At (-4.37f, -0.96f, GameObject.Find ("p1").transform.position);
 	}
 
 	[Fact]
@@ -131,7 +118,7 @@ public class ReceptionTests
 			Play.Then ("touch hammer bolt" + bolt + "\nwait 1.3");
 			Assert.Equal (bolt, GameManager.Instance.hammerPlacement);
 			Assert.Equal (bolt - 1, GameManager.Instance.countBolt);
-			At (spots [bolt - 1] [0], spots [bolt - 1] [1], Find ("hammer").transform.position);
+			At (spots [bolt - 1] [0], spots [bolt - 1] [1], GameObject.Find ("hammer").transform.position);
 			Assert.False (Collider ("hammer"));
 			Play.Then ("wait 1");
 			Assert.Equal (bolt, GameManager.Instance.countBolt);
@@ -142,7 +129,7 @@ public class ReceptionTests
 		}
 		Assert.True (Collider ("p1"));
 		Play.Then ("wait 1");
-		At (-9.98f, -1.05f, Find ("hammer").transform.position);
+		At (-9.98f, -1.05f, GameObject.Find ("hammer").transform.position);
 
 		Application.LoadLevel ("Reception");
 		Play.Then ("wait 0.1");
