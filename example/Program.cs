@@ -165,6 +165,13 @@ public static partial class Program
 			GameObject.Find (name).GetComponent<BoxCollider> ().enabled = false;
 	}
 
+	/// <summary>The named sprites start clear (alpha 0): a script fades each in when its step comes.</summary>
+	static void Clear (string names)
+	{
+		foreach (string name in Names (names))
+			GameObject.Find (name).GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
+	}
+
 	static IEnumerable<string> Names (string names)
 	{
 		return names.Split (',').Select (n => n.Trim ()).Where (n => n.Length > 0);

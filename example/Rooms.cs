@@ -1,6 +1,7 @@
 // The six rooms as their scenes lay them out: the controller on "main" with its buttons wired,
 // the room's drag script on every object it handles by name, its collider script on each tool,
-// and the colliders that a script switches on later starting off.
+// the colliders that a script switches on later starting off, and the sprites that a script
+// fades in starting clear.
 using UnityEngine;
 
 public static partial class Program
@@ -41,7 +42,7 @@ public static partial class Program
 		Put<kitchen_collider> ("cage, showerBottle, webs, wallHole, dust, spot");
 		Locked ("openOwen, cage, rat, spider1, spider2, spider3, spider4, lizard1, showerBottle, webClear, webs, spiderWeb, spiderWeb1, spiderWeb2, spiderWeb3, spiderWeb4, spiderWeb5, spiderWeb6, spiderWeb7, paint, wallHole, wall1, wall2, wall3, dustClear, dust, dust1, dust2, dust3, spot, spots1, spots2, spots3, spots4, shampoo, sponch, handle, handleOff, plate1, plate2, cup");
 		// The sink's bubbles start clear: the sponge fills them by 0.01 alpha a frame.
-		GameObject.Find ("bubble").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
+		Clear ("bubble");
 	}
 
 	static void DressUp ()
@@ -66,7 +67,6 @@ public static partial class Program
 		Put<garden_collider> ("rat");
 		Locked ("watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
 		// The flowerbed starts bare: watering raises its alpha to 1.
-		GameObject.Find ("1dd").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
-		GameObject.Find ("2dd").GetComponent<SpriteRenderer> ().color = new Color (1, 1, 1, 0);
+		Clear ("1dd, 2dd");
 	}
 }
