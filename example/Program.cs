@@ -180,7 +180,8 @@ public static partial class Program
 	static void Title ()
 	{
 		main_Main main = Main<main_Main> ();
-		GameObject.Find ("bgSound").AddComponent<BgSoundScript> ();
+		// The title scene holds its own bgSound, on each visit.
+		new GameObject ("bgSound").AddComponent<BgSoundScript> ();
 		clicks ["btn"] = main.next;
 		clicks ["rateUs"] = main.rateUs1;
 		clicks ["more"] = main.moreFun;

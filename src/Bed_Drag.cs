@@ -21,6 +21,7 @@ public class Bed_Drag : MonoBehaviour
 	{
 		// This keeps the grab point under the pointer. Press and drag both project at the same
 		// screenPoint.z, so the offset stays consistent for the whole drag.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 
 
@@ -122,7 +123,9 @@ public class Bed_Drag : MonoBehaviour
 	{
 		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
-		transform.position = curPosition;
+		// A placed item is left to the tween of its delayed step.
+		if (isDrag)
+			transform.position = curPosition;
 		if (ActionMoveEvent != null)
 			ActionMoveEvent();
 
@@ -459,8 +462,8 @@ public class Bed_Drag : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Every dragged object returns to its saved start position. Completed items are then carried
-	/// to their final place by the tween started in the delayed step.
+	/// A dragged object returns to its saved start position unless it was placed in this press;
+	/// placed items are carried to their final place by the tween started in the delayed step.
 	/// </summary>
 	void OnMouseUp()
 	{
@@ -468,9 +471,9 @@ public class Bed_Drag : MonoBehaviour
 		if (ActionUpEvent != null)
 			ActionUpEvent();
 		// This reads the single shared slot, so it assumes only one object is dragged at a time.
-		gameObject.transform.position =GameManager.Instance.is_old_position;
+		if (isDrag)
+			gameObject.transform.position =GameManager.Instance.is_old_position;
 
-		// spot is not handled here, so its rubbing sound is not stopped on release.
 		if ((this.gameObject.transform).name.Equals("showerBottle"))
 		{
 			GameObject.Find("spray").GetComponent<ParticleSystem>().Stop();
@@ -490,6 +493,10 @@ public class Bed_Drag : MonoBehaviour
 		{
 			GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
 			
+		}
+		if ((this.gameObject.transform).name.Equals("spot"))
+		{
+			GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
 		}
 	}
 

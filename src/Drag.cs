@@ -16,6 +16,7 @@ public class Drag : MonoBehaviour {
     {
         // Storing the offset keeps the grabbed point under the pointer, so the object does not
         // jump to centre on it.
+        screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         offset = gameObject.transform.position- Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         // Hidden while dragging and shown again in OnMouseUp.
         Cursor.visible = false;

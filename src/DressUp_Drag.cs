@@ -18,8 +18,8 @@ public class DressUp_Drag : MonoBehaviour {
 
 	bool isDrag;
 	/// <summary>
-	/// screenPoint is never assigned here, so its z stays 0 and both ScreenToWorldPoint calls
-	/// project at depth 0 from the camera.
+	/// screenPoint holds the item's depth from the camera at the press, so both ScreenToWorldPoint
+	/// calls project at that depth.
 	/// </summary>
 	Vector3 screenPoint;
 	Vector3 offset;
@@ -30,6 +30,7 @@ public class DressUp_Drag : MonoBehaviour {
 	void OnMouseDown(){
 		// Storing the gap between the object and the pointer keeps the item from snapping its
 		// centre to the cursor when the drag begins.
+		screenPoint = Camera.main.WorldToScreenPoint (gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z ));
 		// The start position is kept on the shared GameManager so OnMouseUp can return the item;
 		// only one drag at a time can be restored correctly.

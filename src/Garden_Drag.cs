@@ -19,8 +19,9 @@ public class Garden_Drag : MonoBehaviour
 	/// </summary>
 	void OnMouseDown()
 	{
-		// screenPoint is never assigned, so its z is 0 here and in OnMouseDrag; both calls use the
-		// same depth, so the offset stays consistent between them.
+		// screenPoint holds the object's depth from the camera, here and in OnMouseDrag; both calls
+		// use the same depth, so the offset stays consistent between them.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// Only one return position is held, on the shared GameManager, so a new drag start
 		// overwrites the previous object's position.
@@ -109,7 +110,9 @@ public class Garden_Drag : MonoBehaviour
 	{
 		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 newPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
-		transform.position = newPosition;
+		// Once its goal is met, the object is left to its own tween.
+		if (isDrag == true)
+			transform.position = newPosition;
 
 		if (ActionMoveEvent != null)
 		{
@@ -156,12 +159,15 @@ public class Garden_Drag : MonoBehaviour
 							// zero together only if they started at the same alpha.
 							if (GameObject.Find("grass2").GetComponent<SpriteRenderer>().color.a <= 0)
 							{
+								if (isDrag == true)
+								{
+								isDrag = false;
 								GameObject.Find("click1").GetComponent<AudioSource>().Play();
 								GameObject.Find("Gud").GetComponent<ParticleSystem>().Play();
 								GameObject.Find("watering").GetComponent<BoxCollider>().enabled = true;
-								// Sends the mower off and brings the watering can in. The mower's
-								// own drag keeps running until release, and OnMouseUp then snaps
-								// it back to its pick-up spot.
+								// Sends the mower off and brings the watering can in. The mower
+								// no longer follows the pointer, and OnMouseUp leaves it to this
+								// tween.
 								iTween
 								.MoveTo(GameObject
 								.Find("grassMachine"), iTween
@@ -178,7 +184,7 @@ public class Garden_Drag : MonoBehaviour
 								 new Vector3(-2.4f,
 											 2.94f,
 											 0)));
-
+								}
 							}
 						}
 					}
@@ -208,10 +214,13 @@ public class Garden_Drag : MonoBehaviour
 
 							GameObject.Find("2dd").GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, GameObject.Find("2dd")
 								.GetComponent<SpriteRenderer>().color.a + 0.01f);
-							// Colour alpha is not clamped here, so this also fires on every later
-							// frame while the can stays in the zone.
+							// Colour alpha is not clamped here, so isDrag keeps this to once per
+							// press while the can stays in the zone.
 							if (GameObject.Find("2dd").GetComponent<SpriteRenderer>().color.a >= 1)
 							{
+								if (isDrag == true)
+								{
+								isDrag = false;
 								GameObject.Find("click1").GetComponent<AudioSource>().Play();
 								GameObject.Find("Gud1").GetComponent<ParticleSystem>().Play();
 								Debug.Log("Anytm");
@@ -235,6 +244,7 @@ public class Garden_Drag : MonoBehaviour
 								 new Vector3(2.97f,
 											 0.57f,
 											 0)));
+								}
 							}
 						}
 					}
@@ -384,8 +394,7 @@ public class Garden_Drag : MonoBehaviour
 									GameObject.Find("333").GetComponent<BoxCollider>().enabled = true;
 									GameObject.Find("333").GetComponent<Animator>().enabled = true;
 								// The snap is deferred by 0.1 s, likely to let this frame's drag
-								// position settle first; OnMouseUp will still restore the old
-								// position on release.
+								// position settle first.
 								Invoke("placing", 0.1f);
 								}
 						}
@@ -516,8 +525,8 @@ public class Garden_Drag : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Every dragged object returns to its pick-up position on release, whether or not its goal was
-	/// met; finished objects are then moved on by their iTween moves.
+	/// A dragged object returns to its pick-up position on release unless its goal was met in this
+	/// press; finished objects are moved on by their iTween moves.
 	/// </summary>
 	void OnMouseUp()
 	{
@@ -536,7 +545,8 @@ public class Garden_Drag : MonoBehaviour
 
 		// This runs after the mower tweens are paused but before the watering effects stop; the
 		// order between these has no effect on the result.
-		gameObject.transform.position = GameManager.Instance.is_old_position;
+		if (isDrag == true)
+			gameObject.transform.position = GameManager.Instance.is_old_position;
 
 
 		if (gameObject.transform.name == "watering")

@@ -329,8 +329,8 @@ void OnTriggerEnter(Collider col) {
 			// 0.2 + 0.5 + 0.5 + 0.5 + 0.5. Without this, resting on the bolt would start several
 			// overlapping strike chains. hammerRotateZero1 turns it back on.
 			GameObject.Find("hammer").GetComponent<BoxCollider>().enabled = false;
-			// Only the first bolt removes the hammer's drag component here. hammerRotateZero1 adds
-			// a Reception_Drag to the hammer after every strike.
+			// Each bolt removes the hammer's drag component here, and hammerRotateZero1 adds a
+			// Reception_Drag to the hammer after every strike, so it holds one at a time.
 			Destroy(GameObject.Find("hammer").GetComponent<Reception_Drag>());
 			Invoke("hammerPlacment",0.2f);
 		}
@@ -338,18 +338,21 @@ void OnTriggerEnter(Collider col) {
 		if (col.gameObject.name == "bolt2") {
 			GameObject.Find("bolt2").GetComponent<Animator>().enabled = false;
 			GameObject.Find("hammer").GetComponent<BoxCollider>().enabled = false;
+			Destroy(GameObject.Find("hammer").GetComponent<Reception_Drag>());
 			
 			Invoke("hammerPlacment",0.2f);
 		}
 		if (col.gameObject.name == "bolt3") {
 			GameObject.Find("bolt3").GetComponent<Animator>().enabled = false;
 			GameObject.Find("hammer").GetComponent<BoxCollider>().enabled = false;
+			Destroy(GameObject.Find("hammer").GetComponent<Reception_Drag>());
 			
 			Invoke("hammerPlacment",0.2f);
 		}
 		if (col.gameObject.name == "bolt4") {
 			GameObject.Find("bolt4").GetComponent<Animator>().enabled = false;
 			GameObject.Find("hammer").GetComponent<BoxCollider>().enabled = false;
+			Destroy(GameObject.Find("hammer").GetComponent<Reception_Drag>());
 			
 			Invoke("hammerPlacment",0.2f);
 		}

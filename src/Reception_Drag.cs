@@ -18,8 +18,8 @@ public class Reception_Drag : MonoBehaviour {
 	void OnMouseDown()
 	{
 
-		// Keeps the grab point under the cursor; screenPoint is never assigned, so its z is always
-		// 0.
+		// Keeps the grab point under the cursor, at the object's depth from the camera.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// Start position is stored on the shared GameManager, not per object, and OnMouseUp snaps
 		// back to it; only one item can be dragged at a time.
@@ -80,10 +80,11 @@ public class Reception_Drag : MonoBehaviour {
 	void OnMouseDrag()
 	{
 		Vector3 mousePosition = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		// With a z of 0, the converted point lies on the camera's near plane; offset cancels that
-		// depth so the object keeps its original z.
+		// At the object's own depth, the converted point keeps the object's z.
 		Vector3 objPosition = Camera.main.ScreenToWorldPoint(mousePosition)+offset;
-		transform.position = objPosition;
+		// An item placed in this press, with its collider off, is left to its own tween.
+		if (isDrag || GetComponent<BoxCollider> ().enabled)
+			transform.position = objPosition;
 
 		if (ActionMoveEvent != null)
 		{
@@ -382,10 +383,10 @@ public class Reception_Drag : MonoBehaviour {
 		{
 			ActionUpEvent();
 		}
-		// Every release snaps back to the press position, even after a successful drop. Placed
-		// items still end up in place because their Invoke tween starts after the release and
-		// overrides this.
-		gameObject.transform.position = GameManager.Instance.is_old_position;
+		// A release snaps back to the press position, unless the item was placed in this press;
+		// a placed item ends up in place through its Invoke tween.
+		if (isDrag || GetComponent<BoxCollider> ().enabled)
+			gameObject.transform.position = GameManager.Instance.is_old_position;
 
 
 

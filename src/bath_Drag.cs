@@ -23,7 +23,8 @@ public class bath_Drag: MonoBehaviour {
 
 	void OnMouseDown () {
 		// Keeps the gap between the object and the cursor so it does not jump to the pointer.
-		// screenPoint is never assigned here, so its z stays 0.
+		// screenPoint holds the object's depth from the camera.
+		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// The object snaps back to this position on release, and it is shared through GameManager
 		// so only one drag at a time can hold it.
@@ -122,7 +123,9 @@ public class bath_Drag: MonoBehaviour {
 	void OnMouseDrag () {
 		var mousePoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		var cursorPosition = Camera.main.ScreenToWorldPoint (mousePoint) + offset;
-		transform.position = cursorPosition;
+		// A placed item is left to its own tween.
+		if(isDrag)
+			transform.position = cursorPosition;
 		if (ActionMoveEvent != null) {
 			ActionMoveEvent();
 		}
@@ -254,7 +257,7 @@ public class bath_Drag: MonoBehaviour {
 	
 	/// <summary>
 	/// Stops effects started during the drag and returns the object to where it was picked up.
-	/// Items already dropped are then moved by their own iTween call.
+	/// Items dropped in this press stay to be moved by their own iTween call.
 	/// </summary>
 	void OnMouseUp () {
 		Cursor.visible = true;
@@ -274,10 +277,14 @@ public class bath_Drag: MonoBehaviour {
 		if (transform.name == "dust") {
 			GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
 		}
+		if (transform.name == "spot") {
+			GameObject.Find("rubing").GetComponent<AudioSource>().Stop();
+		}
 
 
-		// This runs for every object, so anything not placed goes back to its start.
-		gameObject.transform.position = GameManager.Instance.is_old_position;
+		// Anything not placed in this press goes back to its start.
+		if(isDrag)
+			gameObject.transform.position = GameManager.Instance.is_old_position;
 
 
 

@@ -15,9 +15,9 @@ public class kitchen_Drag : MonoBehaviour
     void OnMouseDown()
 
     {
-        // screenPoint is never assigned, so its z stays 0 and the grab offset is measured at depth
-        // 0 from the camera; the same z is used while dragging so the object keeps its grab
-        // offset.
+        // The grab offset is measured at the object's depth from the camera; the same z is used
+        // while dragging so the object keeps its grab offset.
+        screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         offset = gameObject.transform.position - 		Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z));
         // Only one return position is held on the shared GameManager, so a second object pressed
         // before release would overwrite the first object's spot.
@@ -97,7 +97,9 @@ public class kitchen_Drag : MonoBehaviour
     {
         Vector3 curScreenPoint = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
         Vector3 curPosition = Camera.main.ScreenToWorldPoint(curScreenPoint) + offset;
-        transform.position = curPosition;
+        // A placed item is left to its own tween.
+        if (isDrag == true)
+            transform.position = curPosition;
         ActionMoveEvent?.Invoke();
         if (gameObject.transform.name == "showerBottle")
         {
@@ -185,27 +187,30 @@ public class kitchen_Drag : MonoBehaviour
                             GameObject.Find("liquid1").GetComponent<SpriteRenderer>().enabled = false;
                             GameObject.Find("bubble").GetComponent<SpriteRenderer>().color = new Color(1.0f, 1.0f, 1.0f, GameObject.Find("bubble").GetComponent<SpriteRenderer>().color.a + 0.01f);
                             // This check keeps passing on every later frame while the sponge is
-                            // still over the sink, so the sound, effect and move repeat until the
-                            // button is released.
+                            // still over the sink, so isDrag keeps the finish to once per press.
                             if (GameObject.Find("bubble").GetComponent<SpriteRenderer>().color.a >= 1.0f)
                             {
-                                GameObject.Find("click1").GetComponent<AudioSource>().Play();
-                                GameObject.Find("Gud17").GetComponent<ParticleSystem>().Play();
-                                GameObject.Find("plate1Mud").GetComponent<SpriteRenderer>().enabled = false;
-                                GameObject.Find("plate2Mud").GetComponent<SpriteRenderer>().enabled = false;
-                                GameObject.Find("cupMud").GetComponent<SpriteRenderer>().enabled = false;
-                                iTween.MoveTo(GameObject.Find("sponch"), iTween.Hash("position", new Vector3(-3.47f, -2.81f, 0.0f)));
-                                GameObject.Find("hand23").GetComponent<SpriteRenderer>().enabled = true;
-                                GameObject.Find("handle").GetComponent<BoxCollider>().enabled = true;
+                                if (isDrag == true)
+                                {
+                                    isDrag = false;
+                                    GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                                    GameObject.Find("Gud17").GetComponent<ParticleSystem>().Play();
+                                    GameObject.Find("plate1Mud").GetComponent<SpriteRenderer>().enabled = false;
+                                    GameObject.Find("plate2Mud").GetComponent<SpriteRenderer>().enabled = false;
+                                    GameObject.Find("cupMud").GetComponent<SpriteRenderer>().enabled = false;
+                                    iTween.MoveTo(GameObject.Find("sponch"), iTween.Hash("position", new Vector3(-3.47f, -2.81f, 0.0f)));
+                                    GameObject.Find("hand23").GetComponent<SpriteRenderer>().enabled = true;
+                                    GameObject.Find("handle").GetComponent<BoxCollider>().enabled = true;
+                                }
                             }
                         }
                     }
                 }
             }
         }
-        // Dragging the tap handle queues its timers again on every drag frame, so the water steps
-        // run once per queued call; they start at 1, 2, 4 and 6 seconds after each frame.
-        if (gameObject.transform.name == "handle")
+        // Dragging the tap handle queues its timers once, while the handle is free and its first
+        // step is still to come; the water steps start at 1, 2, 4 and 6 seconds.
+        if (gameObject.transform.name == "handle" && GetComponent<BoxCollider>().enabled && !IsInvoking("waterLayer"))
         {
             GameObject.Find("hand23").GetComponent<SpriteRenderer>().enabled = false;
             Invoke("waterLayer", 1.0f);
@@ -215,8 +220,9 @@ public class kitchen_Drag : MonoBehaviour
         }
         
         // Turning the water off runs backwards: bubbles go first, then the stream and sound, then
-        // the water sprite, which also lets the first plate be dragged.
-        if (gameObject.transform.name == "handleOff")
+        // the water sprite, which also lets the first plate be dragged. They are queued once, as for
+        // the tap handle.
+        if (gameObject.transform.name == "handleOff" && GetComponent<BoxCollider>().enabled && !IsInvoking("waterLayer1"))
         {
             Invoke("waterBubble1",1.0f);
             Invoke("waterLayer1", 2.0f);
@@ -234,11 +240,15 @@ public class kitchen_Drag : MonoBehaviour
                     {
                         if (transform.position.y < 4.0f)
                         {
-                            GameObject.Find("click1").GetComponent<AudioSource>().Play();
-                            GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
-                            GameObject.Find("plate1").GetComponent<BoxCollider>().enabled = false;
-                            GameObject.Find("plate1").GetComponent<Animator>().enabled = false;
-                            Invoke("plate11", 0.5f);
+                            if (isDrag == true)
+                            {
+                                isDrag = false;
+                                GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                                GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
+                                GameObject.Find("plate1").GetComponent<BoxCollider>().enabled = false;
+                                GameObject.Find("plate1").GetComponent<Animator>().enabled = false;
+                                Invoke("plate11", 0.5f);
+                            }
                         }
                     }
                 }
@@ -254,11 +264,15 @@ public class kitchen_Drag : MonoBehaviour
                     {
                         if (transform.position.y < 4.0f)
                         {
-                            GameObject.Find("click1").GetComponent<AudioSource>().Play();
-                            GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
-                            GameObject.Find("plate2").GetComponent<BoxCollider>().enabled = false;
-                            GameObject.Find("plate2").GetComponent<Animator>().enabled = false;
-                            Invoke("plate22", 0.5f);
+                            if (isDrag == true)
+                            {
+                                isDrag = false;
+                                GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                                GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
+                                GameObject.Find("plate2").GetComponent<BoxCollider>().enabled = false;
+                                GameObject.Find("plate2").GetComponent<Animator>().enabled = false;
+                                Invoke("plate22", 0.5f);
+                            }
                         }
                     }
                 }
@@ -274,11 +288,15 @@ public class kitchen_Drag : MonoBehaviour
                     {
                         if (transform.position.y < 4.0f)
                         {
-                            GameObject.Find("click1").GetComponent<AudioSource>().Play();
-                            GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
-                            GameObject.Find("cup").GetComponent<BoxCollider>().enabled = false;
-                            GameObject.Find("cup").GetComponent<Animator>().enabled = false;
-                            Invoke("cup11", 0.5f);
+                            if (isDrag == true)
+                            {
+                                isDrag = false;
+                                GameObject.Find("click1").GetComponent<AudioSource>().Play();
+                                GameObject.Find("Gud18").GetComponent<ParticleSystem>().Play();
+                                GameObject.Find("cup").GetComponent<BoxCollider>().enabled = false;
+                                GameObject.Find("cup").GetComponent<Animator>().enabled = false;
+                                Invoke("cup11", 0.5f);
+                            }
                         }
                     }
                 }
@@ -289,9 +307,10 @@ public class kitchen_Drag : MonoBehaviour
     {
         Cursor.visible = true;
         ActionUpEvent?.Invoke();
-        // Every released object snaps back to where it was pressed; placed items stay put only
-        // because their own tween moves them afterwards.
-        gameObject.transform.position = GameManager.Instance.is_old_position;
+        // A released object snaps back to where it was pressed, unless it was placed in this press;
+        // a placed item is moved by its own tween.
+        if (isDrag == true)
+            gameObject.transform.position = GameManager.Instance.is_old_position;
         if (gameObject.transform.name == "showerBottle")
         {
             GameObject.Find("spray").GetComponent<ParticleSystem>().Stop();

@@ -146,20 +146,23 @@ public class BathroomTests
 		Assert.False (Playing ("Gud22"));
 		Assert.False (Collider ("shampoo"));
 
-		// The release snaps the mirror back to where it was pressed; its tween then takes it to its spot.
+		// The placed mirror stays where it was dropped; its tween then takes it to its spot.
 		Play.Then ("release");
-		Assert.Equal ("(0, 0, 0)", At ("mirror").ToString ());
+		Assert.Equal ("(1, 1.5, 0)", At ("mirror").ToString ());
 		Play.Then ("wait 0.1");
 		Assert.True (Collider ("shampoo"));
 		Assert.False (Collider ("toothPaste"));
 		Play.Then ("wait 1");
 		Assert.Equal ("(1.5, 1.58, 0)", At ("mirror").ToString ());
 
-		Play.Then ("press shampoo\n" + Drop + "press toothPaste\n" + Drop);
+		// Held on past its tween, the placed shampoo stays on its spot at the release.
+		Play.Then ("press shampoo\ndrag 1 1.5\nwait 1.3\nrelease");
+		Assert.Equal ("(0.35, 1.48, 0)", At ("shampoo").ToString ());
+		Play.Then ("press toothPaste\n" + Drop);
 		Assert.False (Collider ("btnOn"));
 		Assert.Equal ("(1.68, -2.33, 0)", At ("tubeSeprate").ToString ());
 		Play.Then ("press tubeSeprate\ndrag 1 1.5\nrelease");
-		Assert.Equal ("(1.68, -2.33, 0)", At ("tubeSeprate").ToString ());
+		Assert.Equal ("(1, 1.5, 0)", At ("tubeSeprate").ToString ());
 		Play.Then ("wait 1.3");
 		Assert.Equal ("(1.48, 2.44, 0)", At ("tubeSeprate").ToString ());
 		Assert.True (Collider ("btnOn"));

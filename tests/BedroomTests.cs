@@ -93,7 +93,7 @@ public class BedroomTests
 	}
 
 	[Fact]
-	public void LightDropOutsideItsZoneDoesNotCountAndInsideCountsSnapsBackThenTweensToItsSpot ()
+	public void LightDropOutsideItsZoneDoesNotCountAndInsideCountsAndStaysForItsTween ()
 	{
 		Play.FromTitle (ToBedroom + Clean + "press holder\nrelease");
 		Play.Then ("press off\ndrag 0 2\nwait 0.5");
@@ -104,14 +104,13 @@ public class BedroomTests
 		Assert.False (Collider ("btnOn"));
 		Assert.True (Collider ("off"));
 
+		// Held on past its tween, the placed light stays on its spot at the release.
 		Play.Then ("press off\ndrag -1 2");
 		Assert.False (Collider ("off"));
-		Play.Then ("release");
-		At (0, 0, "off");
 		Assert.False (Collider ("btnOn"));
 		Play.Then ("wait 0.3");
 		Assert.True (Collider ("btnOn"));
-		Play.Then ("wait 1");
+		Play.Then ("wait 1\nrelease");
 		At (-0.75f, 2.46f, "off");
 		At (-1.76f, 1.35f, "hand13");
 	}

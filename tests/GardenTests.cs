@@ -70,10 +70,13 @@ wait 0.2";
 		Assert.NotNull (GameObject.Find ("btnbtn"));
 
 		Leave ("btnbtn", "video", 0, "title");
+		// Back at the title, its own bgSound goes and the kept one plays on.
+		Assert.Single (Object.FindObjectsOfType<BgSoundScript> ());
+		Assert.True (GameObject.Find ("bgSound").GetComponent<AudioSource> ().isPlaying);
 	}
 
 	[Fact]
-	public void GrassIsNotClearedBeforeItsFadeEnds ()
+	public void GrassIsNotClearedBeforeItsFadeEndsAndMowingAndWateringEachFinishOnce ()
 	{
 		Play.FromTitle (ToGarden + "press grassMachine\ndrag -3 -2\nwait 3.2");
 		Assert.True (Sprite ("grass2").color.a > 0);
@@ -83,6 +86,23 @@ wait 0.2";
 		Play.Then ("wait 0.2");
 		Assert.True (Sprite ("grass2").color.a <= 0);
 		Assert.True (Collider ("watering"));
+
+		// Held on in the zone, the finish does not run again and the mower goes on its way.
+		ParticleSystem done = GameObject.Find ("Gud").GetComponent<ParticleSystem> ();
+		Assert.True (done.isPlaying);
+		done.Stop ();
+		Play.Then ("wait 1.1\nrelease");
+		Assert.False (done.isPlaying);
+		Assert.Equal ("(-17.4, 3.94, 0)", GameObject.Find ("grassMachine").transform.position.ToString ());
+
+		Play.Then ("press watering\ndrag -6 0.5\nwait 3.4");
+		done = GameObject.Find ("Gud1").GetComponent<ParticleSystem> ();
+		Assert.True (done.isPlaying);
+		done.Stop ();
+		Play.Then ("wait 1.1\nrelease");
+		Assert.False (done.isPlaying);
+		Assert.Equal ("(-27.4, 3.94, 0)", GameObject.Find ("watering").transform.position.ToString ());
+		Assert.Equal ("(2.97, 0.57, 0)", GameObject.Find ("cage").transform.position.ToString ());
 	}
 
 	[Fact]

@@ -29,10 +29,12 @@ public class KitchenTests
 			"press handleOff\ndrag -2.6 -1\nrelease\nwait 3.1\n" +
 			"press plate1\ndrag -3 2.5\nrelease\nwait 0.6\n" +
 			"press plate2\ndrag -3 2.5\nrelease\nwait 0.6\n" +
-			"press cup\ndrag -3 2.5\nrelease\nwait 1");
+			"press cup\ndrag -3 2.5\nwait 1");
 		Assert.Null (GameObject.Find ("next"));
-		output += Play.Then ("wait 0.6");
+		// Held on past its tween, the placed cup stays on its spot at the release.
+		output += Play.Then ("wait 0.6\nrelease");
 		Assert.NotNull (GameObject.Find ("next"));
+		Assert.Equal ("(-2.81, 2.51, 0)", GameObject.Find ("cup").transform.position.ToString ());
 		Assert.False (Shown ("openDoor1"));
 		Assert.DoesNotContain ("couldn't be called", output);
 

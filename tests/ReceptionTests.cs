@@ -74,7 +74,7 @@ public class ReceptionTests
 	}
 
 	[Fact]
-	public void DropCountsOnlyInsideItsZoneOncePerPressAndReleaseSnapsBackBeforeTheTween ()
+	public void DropCountsOnlyInsideItsZoneOncePerPressAndAPlacedItemStaysForItsTween ()
 	{
 		Play.FromTitle (ToClear);
 		Vector3 start = GameObject.Find ("clear").transform.position;
@@ -96,12 +96,12 @@ public class ReceptionTests
 		Play.Then (Bolts + "press p1\ndrag -2.9 -1\nwait 0.3");
 		Assert.True (Collider ("p1"));
 		Assert.False (Collider ("p2"));
-		Play.Then ("release\npress p1\ndrag -3.5 -1\nrelease");
-		At (0, 0, GameObject.Find ("p1").transform.position);
+		// Held on past its tween, the placed item stays on its spot at the release.
+		Play.Then ("release\npress p1\ndrag -3.5 -1");
 		Assert.False (Collider ("p1"));
 		Play.Then ("wait 0.3");
 		Assert.True (Collider ("p2"));
-		Play.Then ("wait 1");
+		Play.Then ("wait 1\nrelease");
 		At (-4.37f, -0.96f, GameObject.Find ("p1").transform.position);
 	}
 
@@ -116,6 +116,8 @@ public class ReceptionTests
 				Play.Then ("touch hammer bolt" + bolt);
 			// A second touch while the strike runs starts no second chain.
 			Play.Then ("touch hammer bolt" + bolt + "\nwait 1.3");
+			// The hammer cannot be dragged while it strikes.
+			Assert.Null (GameObject.Find ("hammer").GetComponent<Reception_Drag> ());
 			Assert.Equal (bolt, GameManager.Instance.hammerPlacement);
 			Assert.Equal (bolt - 1, GameManager.Instance.countBolt);
 			At (spots [bolt - 1] [0], spots [bolt - 1] [1], GameObject.Find ("hammer").transform.position);
