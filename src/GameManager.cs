@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class GameManager
 {
-    #region simpleton data members
+    #region singleton data members
     private static GameManager instance;
     public Vector3 is_old_position;
     public int count;
@@ -44,7 +44,7 @@ public class GameManager
     #endregion
 
 
-    #region implement simpleton pattern
+    #region implement singleton pattern
     /// <summary>
     /// Private so that Instance is the only way to get an object.
     /// </summary>
