@@ -27,7 +27,7 @@ public class Bed_Drag : MonoBehaviour
 
 		// One shared slot holds the start position. OnMouseUp puts the object back here, so any
 		// item dropped outside its target returns to where it was picked up.
-		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameManager.Instance.oldPosition = gameObject.transform.position;
 		Cursor.visible = false;
 		if (ActionDownEvent != null)
 			ActionDownEvent();
@@ -472,7 +472,7 @@ public class Bed_Drag : MonoBehaviour
 			ActionUpEvent();
 		// This reads the single shared slot, so it assumes only one object is dragged at a time.
 		if (isDrag)
-			gameObject.transform.position =GameManager.Instance.is_old_position;
+			gameObject.transform.position =GameManager.Instance.oldPosition;
 
 		if ((this.gameObject.transform).name.Equals("showerBottle"))
 		{

@@ -34,7 +34,7 @@ public class DressUp_Drag : MonoBehaviour {
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint (new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z ));
 		// The start position is kept on the shared GameManager so OnMouseUp can return the item;
 		// only one drag at a time can be restored correctly.
-		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameManager.Instance.oldPosition = gameObject.transform.position;
 		Cursor.visible = false;
 		if (ActionDownEvent != null)
 			ActionDownEvent ();
@@ -325,6 +325,6 @@ public class DressUp_Drag : MonoBehaviour {
 			ActionUpEvent ();
 		// Reading the shared position assumes no other item's press has overwritten it since this
 		// item was pressed.
-		gameObject.transform.position = GameManager.Instance.is_old_position;
+		gameObject.transform.position = GameManager.Instance.oldPosition;
 	}
 }

@@ -8,7 +8,7 @@ public class GameManager
 {
     #region singleton data members
     private static GameManager instance;
-    public Vector3 is_old_position;
+    public Vector3 oldPosition;
     public int count;
     public int countBolt;
     public int hammerPlacement;

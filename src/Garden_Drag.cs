@@ -25,7 +25,7 @@ public class Garden_Drag : MonoBehaviour
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// Only one return position is held, on the shared GameManager, so a new drag start
 		// overwrites the previous object's position.
-		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameManager.Instance.oldPosition = gameObject.transform.position;
 
 		Cursor.visible = false;
 
@@ -546,7 +546,7 @@ public class Garden_Drag : MonoBehaviour
 		// This runs after the mower tweens are paused but before the watering effects stop; the
 		// order between these has no effect on the result.
 		if (isDrag == true)
-			gameObject.transform.position = GameManager.Instance.is_old_position;
+			gameObject.transform.position = GameManager.Instance.oldPosition;
 
 
 		if (gameObject.transform.name == "watering")

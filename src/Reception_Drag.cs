@@ -23,7 +23,7 @@ public class Reception_Drag : MonoBehaviour {
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// Start position is stored on the shared GameManager, not per object, and OnMouseUp snaps
 		// back to it; only one item can be dragged at a time.
-		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameManager.Instance.oldPosition = gameObject.transform.position;
 		Cursor.visible = false;
 
 
@@ -386,7 +386,7 @@ public class Reception_Drag : MonoBehaviour {
 		// A release snaps back to the press position, unless the item was placed in this press;
 		// a placed item ends up in place through its Invoke tween.
 		if (isDrag || GetComponent<BoxCollider> ().enabled)
-			gameObject.transform.position = GameManager.Instance.is_old_position;
+			gameObject.transform.position = GameManager.Instance.oldPosition;
 
 
 

@@ -28,7 +28,7 @@ public class bath_Drag: MonoBehaviour {
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		// The object snaps back to this position on release, and it is shared through GameManager
 		// so only one drag at a time can hold it.
-		GameManager.Instance.is_old_position = gameObject.transform.position;
+		GameManager.Instance.oldPosition = gameObject.transform.position;
 		Cursor.visible = false;
 		if (ActionDownEvent != null) {
 			ActionDownEvent();
@@ -284,7 +284,7 @@ public class bath_Drag: MonoBehaviour {
 
 		// Anything not placed in this press goes back to its start.
 		if(isDrag)
-			gameObject.transform.position = GameManager.Instance.is_old_position;
+			gameObject.transform.position = GameManager.Instance.oldPosition;
 
 
 

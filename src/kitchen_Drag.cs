@@ -21,7 +21,7 @@ public class kitchen_Drag : MonoBehaviour
         offset = gameObject.transform.position - 		Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z));
         // Only one return position is held on the shared GameManager, so a second object pressed
         // before release would overwrite the first object's spot.
-        GameManager.Instance.is_old_position =gameObject.transform.position;
+        GameManager.Instance.oldPosition =gameObject.transform.position;
         Cursor.visible = false;
         ActionDownEvent?.Invoke();
         isDrag = true;
@@ -310,7 +310,7 @@ public class kitchen_Drag : MonoBehaviour
         // A released object snaps back to where it was pressed, unless it was placed in this press;
         // a placed item is moved by its own tween.
         if (isDrag == true)
-            gameObject.transform.position = GameManager.Instance.is_old_position;
+            gameObject.transform.position = GameManager.Instance.oldPosition;
         if (gameObject.transform.name == "showerBottle")
         {
             GameObject.Find("spray").GetComponent<ParticleSystem>().Stop();
