@@ -303,9 +303,9 @@ public class DressUp_Drag : MonoBehaviour {
 	/// </summary>
 	void OnMouseDrag()
 	{
-		Vector3 dis = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z );
+		Vector3 curScreenPoint = new Vector3(Input.mousePosition.x,Input.mousePosition.y,screenPoint.z );
 
-		Vector3 pos = Camera.main.ScreenToWorldPoint(dis)+offset;
+		Vector3 pos = Camera.main.ScreenToWorldPoint(curScreenPoint)+offset;
 
 		transform.position = pos;
 		if (ActionMoveEvent != null)
