@@ -77,16 +77,16 @@ public class BedroomTests
 		Assert.Equal (0.6f, Sprite ("spiderWeb").color.a, 3);
 		Play.Then ("touch webs spiderWeb");
 		Assert.Equal (0.2f, Sprite ("spiderWeb").color.a, 3);
-		Assert.True (Sprite ("spiderWeb").enabled);
+		Assert.True (Shown ("spiderWeb"));
 		Assert.False (Collider ("spiderWeb1"));
 
 		Play.Then ("touch webs spiderWeb");
-		Assert.False (Sprite ("spiderWeb").enabled);
+		Assert.False (Shown ("spiderWeb"));
 		Assert.False (Collider ("spiderWeb"));
 		Assert.True (Collider ("spiderWeb1"));
 		Assert.False (Collider ("spiderWeb2"));
-		Assert.True (Sprite ("hand5").enabled);
-		Assert.False (Sprite ("hand4").enabled);
+		Assert.True (Shown ("hand5"));
+		Assert.False (Shown ("hand4"));
 
 		Play.Then ("touch webs spiderWeb1");
 		Assert.Equal (0.6f, Sprite ("spiderWeb1").color.a, 3);
@@ -133,8 +133,8 @@ public class BedroomTests
 		Play.Then ("press off\ndrag -1 2\nrelease\nwait 0.3\npress btnOn\nrelease");
 		Assert.True (Collider ("p1"));
 		Assert.False (Collider ("btnOn"));
-		Assert.True (Sprite ("hand14").enabled);
-		Assert.False (Sprite ("hand13").enabled);
+		Assert.True (Shown ("hand14"));
+		Assert.False (Shown ("hand13"));
 
 		Play.Then (string.Concat (Store.Take (Store.Length - 1)) + "press door\nrelease");
 		Assert.False (Collider ("door"));

@@ -54,7 +54,7 @@ wait 0.2";
 		Play.Then (ToApples);
 		Assert.True (Sprite ("grass2").color.a <= 0);
 		Assert.True (Sprite ("2dd").color.a >= 1);
-		Assert.False (Sprite ("ratCage1").enabled);
+		Assert.False (Shown ("ratCage1"));
 		Assert.Equal ("(4.4, 0.42, 0)", GameObject.Find ("rat").transform.position.ToString ());
 		Assert.Equal ("(-4.72, -0.03, 0)", GameObject.Find ("bg").transform.position.ToString ());
 		Assert.Equal (1, Sprite ("rat").sortingOrder);

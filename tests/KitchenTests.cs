@@ -74,7 +74,7 @@ public class KitchenTests
 		Play.FromTitle (ToKitchen);
 		GameObject.Find ("handle").GetComponent<BoxCollider> ().enabled = true;
 		foreach (string hidden in new[] { "water", "water1", "sinkBubble", "hand24" })
-			GameObject.Find (hidden).GetComponent<SpriteRenderer> ().enabled = false;
+			Sprite (hidden).enabled = false;
 		ParticleSystem stream = GameObject.Find ("waterLayer").GetComponent<ParticleSystem> ();
 
 		// Turned on: the stream at 1 s, the water at 2 s, the bubbles at 4 s, the off handle at 6 s;

@@ -52,23 +52,23 @@ public class ReceptionTests
 
 		Play.Then ("touch webs spiderWeb");
 		Assert.Equal (0.6, Sprite ("spiderWeb").color.a, 3);
-		Assert.True (Sprite ("spiderWeb").enabled);
+		Assert.True (Shown ("spiderWeb"));
 		Play.Then ("touch webs spiderWeb");
 		Assert.Equal (0.2, Sprite ("spiderWeb").color.a, 3);
 		Assert.True (Collider ("spiderWeb"));
 		Assert.False (Collider ("spiderWeb1"));
 
 		Play.Then ("touch webs spiderWeb");
-		Assert.False (Sprite ("spiderWeb").enabled);
+		Assert.False (Shown ("spiderWeb"));
 		Assert.False (Collider ("spiderWeb"));
 		Assert.True (Collider ("spiderWeb1"));
 		Assert.False (Collider ("spiderWeb2"));
 
 		// The hint hand moves on with the steps: hand8 stays until spiderWeb2 is cleared.
 		Play.Then (Hits ("webs", "spiderWeb1"));
-		Assert.True (Sprite ("hand8").enabled);
+		Assert.True (Shown ("hand8"));
 		Play.Then (Hits ("webs", "spiderWeb2"));
-		Assert.False (Sprite ("hand8").enabled);
+		Assert.False (Shown ("hand8"));
 		Assert.True (Collider ("spiderWeb3"));
 		Assert.False (Collider ("spiderWeb4"));
 	}
@@ -79,7 +79,7 @@ public class ReceptionTests
 		Play.FromTitle (ToClear);
 		Vector3 start = GameObject.Find ("clear").transform.position;
 		Play.Then ("press clear\ndrag 0 -1.0\nwait 0.2");
-		Assert.True (Sprite ("clear").enabled);
+		Assert.True (Shown ("clear"));
 		Assert.False (Collider ("bolt1"));
 		Play.Then ("release");
 		At (start.x, start.y, GameObject.Find ("clear").transform.position);
@@ -87,7 +87,7 @@ public class ReceptionTests
 		// Held in the zone, every frame drags again, but the drop counts once: the hammer's move
 		// is not restarted and ends on its spot.
 		Play.Then ("press clear\ndrag 0 -1.7\nwait 1.2");
-		Assert.False (Sprite ("clear").enabled);
+		Assert.False (Shown ("clear"));
 		Assert.True (Collider ("bolt1"));
 		At (-2.25f, -1.33f, GameObject.Find ("hammer").transform.position);
 		Play.Then ("release");
