@@ -59,13 +59,14 @@ public static partial class Program
 
 	static void Garden ()
 	{
+		const string apples = "apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)";
 		garden_Main main = Main<garden_Main> ();
 		clicks ["btnbtn"] = main.nextnext;
-		Put<Garden_Drag> ("grassMachine, watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
-		foreach (string apple in Names ("apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)"))
+		Put<Garden_Drag> ("grassMachine, watering, cage, 1, 2, 3, 111, 333, " + apples);
+		foreach (string apple in Names (apples))
 			GameObject.Find (apple).tag = "apples";
 		Put<garden_collider> ("rat");
-		Locked ("watering, cage, 1, 2, 3, 111, 333, apple, apple1, apple2, apple3, apple3 (1), apple3 (2), apple3 (3), apple3 (4)");
+		Locked ("watering, cage, 1, 2, 3, 111, 333, " + apples);
 		// The flowerbed starts bare: watering raises its alpha to 1.
 		Clear ("1dd, 2dd");
 	}
